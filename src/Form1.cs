@@ -474,8 +474,7 @@ namespace AVIF_WebP_Image_Viewer
 					}
 					else
 					{
-						// "C:\" becomes "C:".
-						DriveInfo di = new DriveInfo(item.Substring(0, 2));
+						DriveInfo di = new DriveInfo(item);
 
 						switch (di.DriveType)
 						{
@@ -701,7 +700,7 @@ namespace AVIF_WebP_Image_Viewer
             try
             {
                 //コピー作成
-                using (IMagickImage<ushort> img = Class1.ImageFile.Clone())
+                using (IMagickImage<byte> img = Class1.ImageFile.Clone())
                 {
                     //拡大
                     //拡大倍率が最大倍率を超えたら拡大しない
