@@ -9,6 +9,10 @@ export LD_PRELOAD="libcairo.so.2:libfontconfig.so.1:$out/libMagick.Native-Q8-$ar
 export MONO_IOMAP=all
 # The code reads "Path" and splits it at ';'
 export Path="${PATH//:/;}"
+# stubs/ghostscript stands in for the Windows Ghostscript where Debian's gs is installed
+if command -v gs >/dev/null; then
+	Path="$here/stubs/ghostscript;$Path"
+fi
 # stubs/fonts/type.xml stands in for Windows' Arial
 export MAGICK_CONFIGURE_PATH="$here/stubs/fonts"
 # Windows always has these; Form1_Load lists them

@@ -19,9 +19,43 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				Assert.Equal(new[] { home + "/Pictures", home, home + "/Videos", home + "/Music", "/" },
 					viewer.Get<TreeView>("treeView1").Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
 				Assert.True(Directory.Exists(Path.Combine(Class1.LocalAppData, Class1.ThumbnailFolder)));
-				// No update server here: the check says it can't connect.
+				// Nothing serves the update check here: it says it can't connect.
 				Assert.Equal(new[] { "MessageBoxForm: Error" }, viewer.Dialogs);
+				Assert.StartsWith("Unable to connect to the server.", viewer.Messages[0]);
 				Assert.False(Class1.Internet_connection);
+			}
+		}
+
+		[Fact]
+		public void Start_without_the_Language_folder_says_so_and_closes()
+		{
+			using (var viewer = new Viewer(language: false))
+			{
+				Assert.Equal(new[] { "MessageBoxForm: Critical error" }, viewer.Dialogs);
+				Assert.StartsWith("Language file folder not found", viewer.Messages[0]);
+				Assert.False(viewer.Form.Visible);
+			}
+		}
+
+		[Fact]
+		public void Start_with_a_language_that_has_no_file_says_so_and_closes()
+		{
+			using (var viewer = new Viewer("Language,Klingon"))
+			{
+				Assert.StartsWith("Language file not found", viewer.Messages[0]);
+				Assert.Null(Class1.Message);
+				Assert.False(viewer.Form.Visible);
+			}
+		}
+
+		[Fact]
+		public void Start_falls_back_to_English_and_10_seconds_for_empty_or_bad_values()
+		{
+			using (var viewer = new Viewer("Language,\nDisplay_time,abc"))
+			{
+				Assert.Equal("English", Class1.Language);
+				Assert.Equal(10, Class1.Display_time);
+				Assert.Equal("Refresh the folder", viewer.Get<ToolStripButton>("toolStripButton19").ToolTipText);
 			}
 		}
 	}

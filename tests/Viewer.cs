@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -34,6 +35,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		public readonly string Work = Path.Combine(Root, "work" + ++count);
 		public readonly Form1 Form;
 		public readonly List<string> Dialogs = new List<string>();
+		public readonly List<string> Messages = new List<string>();
 		public Action<Form> OnDialog;
 		readonly Timer closer = new Timer { Interval = 50 };
 
@@ -72,6 +74,11 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
 				{
 					Dialogs.Add(form.GetType().Name + ": " + form.Text);
+					FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					if (text != null)
+					{
+						Messages.Add((string)text.GetValue(form));
+					}
 					OnDialog?.Invoke(form);
 					form.DialogResult = DialogResult.No;
 				}
@@ -153,5 +160,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 			Application.DoEvents();
 			Directory.SetCurrentDirectory(Root);
 		}
+
+		public Bitmap Shown => (Bitmap)Get<PictureBox>("pictureBox1").Image;
 	}
 }

@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ImageMagick;
+using Xunit;
+
+namespace AVIF_WebP_Image_Viewer.Tests
+{
+	public class FolderTests
+	{
+		[Fact]
+		public void Expanding_a_folder_lists_its_subfolders_and_a_gone_one_warns()
+		{
+			string folder = Viewer.Folder();
+			Directory.CreateDirectory(Path.Combine(folder, "one", "deeper"));
+			Directory.CreateDirectory(Path.Combine(folder, "two"));
+			string gone = Viewer.Folder();
+			Directory.CreateDirectory(Path.Combine(gone, "sub"));
+			using (var viewer = new Viewer())
+			{
+				TreeNode pictures = viewer.Get<TreeView>("treeView1").Nodes[0];
+				pictures.Collapse();
+				pictures.Expand();
+				TreeNode node = pictures.Nodes.Cast<TreeNode>().Single(n => n.Text == Path.GetFileName(folder));
+				Assert.Equal(new[] { "dummy" }, node.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				node.Expand();
+				Assert.Equal(new[] { "one", "two" }, node.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(n => n));
+				Assert.Equal(new[] { "dummy" }, node.Nodes.Cast<TreeNode>().Single(n => n.Text == "one").Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+				viewer.Dialogs.Clear();
+				Directory.Delete(gone, true);
+				pictures.Nodes.Cast<TreeNode>().Single(n => n.Text == Path.GetFileName(gone)).Expand();
+				Assert.Equal(new[] { "MessageBoxForm: AVIF WebP Image Viewer" }, viewer.Dialogs);
+				Assert.Equal("/Insert the disc into", viewer.Messages.Last());
+			}
+		}
+
+		[Fact]
+		public void Choosing_a_folder_lists_its_pictures_sorted_with_their_type_icons_and_chooses_the_first()
+		{
+			string folder = Viewer.Folder("d.webp", "notes.txt");
+			// Files of 1 MB or more get no thumbnail from the first pass, so they keep their type icon.
+			using (var big = new MagickImage("plasma:", 800, 800))
+			{
+				big.Write(Path.Combine(folder, "c.png"));
+			}
+			File.Copy(Path.Combine(folder, "c.png"), Path.Combine(folder, "a.jpg"));
+			File.Copy(Path.Combine(folder, "c.png"), Path.Combine(folder, "b.tif"));
+			using (var viewer = new Viewer())
+			{
+				viewer.Choose(folder);
+				Assert.Equal(new[] { "a.jpg", "b.tif", "c.png", "d.webp" }, viewer.Names);
+				Assert.Equal(SortOrder.Ascending, viewer.List.Sorting);
+				Assert.True(viewer.List.Items[0].Selected);
+				Assert.Equal(folder + "/b.tif", viewer.List.Items[1].SubItems[1].Text);
+				Assert.Equal(new[] { 9, 8 }, new[] { viewer.List.Items[1].ImageIndex, viewer.List.Items[2].ImageIndex });
+				Assert.True(viewer.List.Items[3].ImageIndex > 40);
+				Assert.False(viewer.Get<ToolStripButton>("toolStripButton12").Enabled);
+				Assert.True(viewer.Get<ToolStripButton>("toolStripButton13").Enabled);
+			}
+		}
+
+		[Fact]
+		public void Only_a_folder_of_more_than_20_files_shows_the_progress_window()
+		{
+			string small = Viewer.Folder(Enumerable.Range(0, 20).Select(i => i + ".txt").ToArray());
+			string large = Viewer.Folder(Enumerable.Range(0, 20).Select(i => i + ".txt").Concat(new[] { "a.png" }).ToArray());
+			using (var viewer = new Viewer())
+			{
+				var seen = new List<string>();
+				viewer.Get<ToolStripStatusLabel>("toolStripStatusLabel1").TextChanged += (sender, e) =>
+					seen.AddRange(Application.OpenForms.OfType<Form5>().Select(form => form.toolStripStatusLabel1.Text));
+				viewer.Choose(small);
+				Assert.Empty(seen);
+				viewer.Choose(large);
+				Assert.Contains("Loading file:  21 / 21", seen);
+				Assert.Empty(Application.OpenForms.OfType<Form5>());
+				Assert.Equal(new[] { "a.png" }, viewer.Names);
+			}
+		}
+
+		[Fact]
+		public void Refresh_lists_the_folder_again()
+		{
+			string folder = Viewer.Folder("a.png");
+			using (var viewer = new Viewer())
+			{
+				viewer.Choose(folder);
+				File.Copy(Path.Combine(folder, "a.png"), Path.Combine(folder, "b.png"));
+				viewer.Click("toolStripButton19");
+				Assert.Equal(new[] { "a.png", "b.png" }, viewer.Names);
+			}
+		}
+	}
+}
