@@ -648,6 +648,7 @@ namespace AVIF_WebP_Image_Viewer
 			// Only the opposite order stays enabled, so the two buttons act as a toggle. Focus
 			// returns to the list so keyboard browsing can continue.
 			listView1.Sorting = SortOrder.Ascending;
+			ListItemsNum = 0;
 			toolStripButton12.Enabled = false;
 			toolStripButton13.Enabled = true;
 			listView1.Focus();
@@ -656,6 +657,7 @@ namespace AVIF_WebP_Image_Viewer
 		private void toolStripButton13_Click(object sender, EventArgs e)
 		{
 			listView1.Sorting = SortOrder.Descending;
+			ListItemsNum = 0;
 			toolStripButton12.Enabled = true;
 			toolStripButton13.Enabled = false;
 			listView1.Focus();

@@ -181,6 +181,8 @@ namespace AVIF_WebP_Image_Viewer
           // file. Without it, a vector first item is left unselected. Sorting is set first so the
           // first item in name order is picked.
           listView1.Sorting = SortOrder.Ascending;
+          // Sorting moves the items, so the next thumbnail pass starts again from the top.
+          ListItemsNum = 0;
           toolStripButton12.Enabled = false;
           toolStripButton13.Enabled = true;
           listView1.Items[0].Selected = true;
@@ -204,6 +206,8 @@ namespace AVIF_WebP_Image_Viewer
         {
 
           listView1.Sorting = SortOrder.Ascending;
+          // Sorting moves the items, so the next thumbnail pass starts again from the top.
+          ListItemsNum = 0;
           toolStripButton12.Enabled = false;
           toolStripButton13.Enabled = true;
           listView1.Items[0].Selected = true;
@@ -501,7 +505,8 @@ namespace AVIF_WebP_Image_Viewer
               // The count is raised before use, so the number in the file name and the array slot
               // match. Slot 0 is never filled here.
               Class1.Thumbnail_Count += 1;
-              canvas.Write(Class1.LocalAppData + "\\" + Class1.ThumbnailFolder + "\\" + Path.GetFileNameWithoutExtension(listView1.SelectedItems[0].Text) + Class1.Thumbnail_Count + ".png");
+              // ImageMagick takes the path as it is: outside Windows the backslashes become the system's separator.
+              canvas.Write((Class1.LocalAppData + "\\" + Class1.ThumbnailFolder + "\\" + Path.GetFileNameWithoutExtension(listView1.SelectedItems[0].Text) + Class1.Thumbnail_Count + ".png").Replace('\\', Path.DirectorySeparatorChar));
 
               // Both arrays grow together by 100 slots, so they stay the same length and index for
               // index.

@@ -360,7 +360,7 @@ namespace AVIF_WebP_Image_Viewer {
                             if (Class1.Thumbnail_FileName[Message_No] != "*") {
                                 // サムネイルのファイルを登録してあるので、
                                 // サムネイルのファイルを表示する
-                                System.Drawing.Image img = System.Drawing.Image.FromFile(Class1.Thumbnail_FileName[Message_No]);
+                                System.Drawing.Image img = System.Drawing.Image.FromFile(Class1.Thumbnail_FileName[Message_No].Replace('\\', Path.DirectorySeparatorChar));
                                 imageList2.Images.Add(img);
                                 listView1.Items[ListItems].ImageIndex = imageList2.Images.Count - 1;
                             } else {
@@ -426,9 +426,9 @@ namespace AVIF_WebP_Image_Viewer {
                                                 // different PNGs. For example, "cat" saved as the
                                                 // seventh thumbnail becomes "cat7.png". The name
                                                 // comes from the item's Text, not from its path.
-                                                imgBg.Write(Class1.LocalAppData + "\\" + Class1.ThumbnailFolder + "\\" +
+                                                imgBg.Write((Class1.LocalAppData + "\\" + Class1.ThumbnailFolder + "\\" +
                                                                   Path.GetFileNameWithoutExtension(listView1.Items[ListItems].Text) +
-                                                                  Class1.Thumbnail_Count.ToString() + ".png");
+                                                                  Class1.Thumbnail_Count.ToString() + ".png").Replace('\\', Path.DirectorySeparatorChar));
                                                 listView1.Items[ListItems].ImageIndex = imageList2.Images.Count - 1;
                                                 // 登録したサムネイル数を確認して、配列Countを増やす
                                                 if (Class1.Thumbnail_Count >= Class1.Thumbnail_FileName.Length) {

@@ -830,7 +830,7 @@ namespace AVIF_WebP_Image_Viewer
                     }
 
                     //進捗度を表示
-                    toolStripProgressBar1.Value = (int)(sw.ElapsedMilliseconds * 100 / Second);
+                    toolStripProgressBar1.Value = (int)Math.Min(sw.ElapsedMilliseconds * 100 / Second, 100);
 
                     //残り時間がちょうど秒単位のときにステータスバーの残り時間を更新
                     if ((int)(Second - sw.ElapsedMilliseconds) % 1000 == 0)

@@ -90,6 +90,9 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				File.Copy(Path.Combine(folder, "a.png"), Path.Combine(folder, "b.png"));
 				viewer.Click("toolStripButton19");
 				Assert.Equal(new[] { "a.png", "b.png" }, viewer.Names);
+				// a.png's thumbnail comes from the file made at the first listing.
+				Assert.Equal(new[] { "MessageBoxForm: Error" }, viewer.Dialogs);
+				Assert.True(viewer.List.Items[0].ImageIndex > 40);
 			}
 		}
 	}
