@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ImageMagick;
 using Xunit;
 
 namespace AVIF_WebP_Image_Viewer.Tests
@@ -10,18 +9,6 @@ namespace AVIF_WebP_Image_Viewer.Tests
 	public class GhostscriptTests
 	{
 		static readonly string Stand_in = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/ghostscript"));
-
-		static string Pdf()
-		{
-			string folder = Viewer.Folder();
-			using (var pages = new MagickImageCollection())
-			{
-				pages.Add(new MagickImage(MagickColors.Red, 60, 40));
-				pages.Add(new MagickImage(MagickColors.Blue, 60, 40));
-				pages.Write(Path.Combine(folder, "doc.pdf"));
-			}
-			return folder;
-		}
 
 		static Viewer Start(string path)
 		{
@@ -40,7 +27,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		[Fact]
 		public void With_Ghostscript_on_the_Path_a_PDF_is_listed_chosen_and_shown_with_its_pages()
 		{
-			string folder = Pdf();
+			string folder = Viewer.Frames("doc.pdf", 60, 40);
 			using (var viewer = Start("/usr/bin;" + Stand_in))
 			{
 				Assert.True(Class1.Ghostscript_confirmation);
@@ -55,7 +42,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		[Fact]
 		public void Without_Ghostscript_a_PDF_is_left_unchosen_and_choosing_it_opens_Form6()
 		{
-			string folder = Pdf();
+			string folder = Viewer.Frames("doc.pdf", 60, 40);
 			using (var viewer = Start("/usr/bin"))
 			{
 				Assert.False(Class1.Ghostscript_confirmation);

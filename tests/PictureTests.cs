@@ -64,13 +64,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		[Fact]
 		public void Choosing_a_layer_shows_that_frame()
 		{
-			string folder = Viewer.Folder();
-			using (var frames = new MagickImageCollection())
-			{
-				frames.Add(new MagickImage(MagickColors.Red, 40, 30));
-				frames.Add(new MagickImage(MagickColors.Blue, 40, 30));
-				frames.Write(Path.Combine(folder, "two.gif"));
-			}
+			string folder = Viewer.Frames("two.gif", 40, 30);
 			using (var viewer = new Viewer())
 			{
 				viewer.Choose(folder);
@@ -86,13 +80,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		[Fact]
 		public void Information_shows_the_preview_and_the_layers()
 		{
-			string folder = Viewer.Folder();
-			using (var frames = new MagickImageCollection())
-			{
-				frames.Add(new MagickImage(MagickColors.Red, 800, 600));
-				frames.Add(new MagickImage(MagickColors.Blue, 800, 600));
-				frames.Write(Path.Combine(folder, "two.gif"));
-			}
+			string folder = Viewer.Frames("two.gif", 800, 600);
 			using (var viewer = new Viewer())
 			{
 				viewer.Choose(folder);

@@ -152,6 +152,19 @@ namespace AVIF_WebP_Image_Viewer.Tests
 			return folder;
 		}
 
+		/// <summary>A new folder under Pictures holding one file of two frames or pages, red then blue.</summary>
+		public static string Frames(string name, uint width, uint height)
+		{
+			string folder = Folder();
+			using (var frames = new MagickImageCollection())
+			{
+				frames.Add(new MagickImage(MagickColors.Red, width, height));
+				frames.Add(new MagickImage(MagickColors.Blue, width, height));
+				frames.Write(Path.Combine(folder, name));
+			}
+			return folder;
+		}
+
 		public void Dispose()
 		{
 			closer.Stop();
