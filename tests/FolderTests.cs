@@ -41,7 +41,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		{
 			string folder = Viewer.Folder("d.webp", "notes.txt");
 			// Files of 1 MB or more get no thumbnail from the first pass, so they keep their type icon.
-			using (var big = new MagickImage("plasma:", 800, 800))
+			using (var big = new MagickImage("plasma:", 1200, 1200))
 			{
 				big.Write(Path.Combine(folder, "c.png"));
 			}
