@@ -39,7 +39,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		public Action<Form> OnDialog;
 		readonly Timer closer = new Timer { Interval = 50 };
 
-		public Viewer(string ini = "Language,English\nDisplay_time,10", bool language = true, bool show = true)
+		public Viewer(string ini = "Language,English\nDisplay_time,10", bool language = true)
 		{
 			foreach (string folder in new[] { "Pictures", "Videos", "Music" })
 			{
@@ -85,11 +85,8 @@ namespace AVIF_WebP_Image_Viewer.Tests
 			};
 			closer.Start();
 			Form = new Form1();
-			if (show)
-			{
-				Form.Show();
-				Application.DoEvents();
-			}
+			Form.Show();
+			Application.DoEvents();
 		}
 
 		public T Get<T>(string field)
