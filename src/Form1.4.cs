@@ -866,10 +866,8 @@ namespace AVIF_WebP_Image_Viewer {
         private void statusBarTextShow(TreeViewEventArgs e) {
             string Fpath1 = "";
             string Fpath2 = "";
-            // FullPath must be at least 3 characters long, or Substring throws.
             if (e.Node.FullPath.Length <= 3) {
-                Fpath1 = e.Node.FullPath.Substring(0, 3);
-                Fpath2 = e.Node.FullPath.Substring(3, e.Node.FullPath.Length - 3);
+                Fpath1 = e.Node.FullPath;
             } else {
                 // For longer paths the fourth character is dropped, so "C:\\Users" is shown as
                 // "C:\Users". A root such as "C:\" is shown as it is.

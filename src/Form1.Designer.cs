@@ -833,6 +833,7 @@ namespace AVIF_WebP_Image_Viewer
 			this.pictureBox1.TabIndex = 0;
 			this.pictureBox1.TabStop = false;
 			this.pictureBox1.Resize += new System.EventHandler(this.pictureBox1_Resize);
+			this.pictureBox1.LocationChanged += new System.EventHandler(this.pictureBox1_Resize);
 			// 
 			// Form1
 			// 

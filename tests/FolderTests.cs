@@ -62,6 +62,21 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		}
 
 		[Fact]
+		public void Choosing_the_root_shows_its_path_and_enables_the_tree()
+		{
+			using (var viewer = new Viewer())
+			{
+				viewer.Dialogs.Clear();
+				TreeView tree = viewer.Get<TreeView>("treeView1");
+				tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(node => node.Text == "/");
+				Application.DoEvents();
+				Assert.Empty(viewer.Dialogs);
+				Assert.Equal("/", viewer.Status(1));
+				Assert.True(tree.Enabled);
+			}
+		}
+
+		[Fact]
 		public void Only_a_folder_of_more_than_20_files_shows_the_progress_window()
 		{
 			string small = Viewer.Folder(Enumerable.Range(0, 20).Select(i => i + ".txt").ToArray());

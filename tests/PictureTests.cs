@@ -43,6 +43,25 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		}
 
 		[Fact]
+		public void A_larger_picture_after_a_small_one_is_centred()
+		{
+			string folder = Viewer.Folder("a.png");
+			using (var image = new MagickImage(MagickColors.Green, 1024, 768))
+			{
+				image.Write(Path.Combine(folder, "b.jpg"));
+			}
+			using (var viewer = new Viewer())
+			{
+				viewer.Choose(folder);
+				viewer.Select(1);
+				Panel panel = viewer.Get<Panel>("panel4");
+				PictureBox picture = viewer.Get<PictureBox>("pictureBox1");
+				Assert.Equal((panel.ClientSize.Width - picture.Width) / 2, picture.Left);
+				Assert.Equal((panel.ClientSize.Height - picture.Height) / 2, picture.Top);
+			}
+		}
+
+		[Fact]
 		public void A_file_that_is_no_picture_or_is_gone_shows_a_notice()
 		{
 			string folder = Viewer.Folder("a.png", "b.png", "c.txt");

@@ -27,6 +27,17 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		}
 
 		[Fact]
+		public void Start_in_Japanese_reads_Japanese_texts()
+		{
+			using (var viewer = new Viewer("Language,Japanese\nDisplay_time,10"))
+			{
+				Assert.Equal("ファイル", viewer.Get<ToolStripMenuItem>("toolStripMenuItem1").Text);
+				Assert.Equal("フォルダを更新", viewer.Get<ToolStripButton>("toolStripButton19").ToolTipText);
+				Assert.StartsWith("サーバーに接続できません。", viewer.Messages[0]);
+			}
+		}
+
+		[Fact]
 		public void Start_without_the_Language_folder_says_so_and_closes()
 		{
 			using (var viewer = new Viewer(language: false))
