@@ -15,8 +15,6 @@ if command -v gs >/dev/null; then
 fi
 # stubs/fonts/type.xml stands in for Windows' Arial
 export MAGICK_CONFIGURE_PATH="$here/stubs/fonts"
-# Windows always has these; Form1_Load lists them
-mkdir -p "$HOME/Pictures" "$HOME/Videos" "$HOME/Music"
 cd "$out" || exit 1
 if [ -z "$DISPLAY" ]; then
 	exec xvfb-run -a -s "-screen 0 1600x1000x24" "$@"

@@ -98,6 +98,7 @@ namespace AVIF_WebP_Image_Viewer
 					}
 
 					magickImage.Resize(new Percentage((double)DspRatio));
+					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					// The slider follows the new ratio, so a later drag starts from it. A value
 					// outside the slider's range throws ArgumentOutOfRangeException, which is
@@ -187,6 +188,7 @@ namespace AVIF_WebP_Image_Viewer
 						magickImage.Resize((uint)panel4.Width, (uint)panel4.Height);
 					}
 
+					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					// Integer percentage of the fitted width over the original width. For example,
 					// 4000 px fitted to 1000 px gives 25, and 3000 px fitted to 1000 px gives 33
@@ -267,8 +269,10 @@ namespace AVIF_WebP_Image_Viewer
 					// The flipped full-size image replaces the stored one before resizing. Later
 					// zooms, fits and rotations then work on the flipped picture, and the scaled
 					// copy never becomes the source.
-					Class1.ImageFile = new MagickImage(magickImage.Clone());
+					Class1.ImageFile.Dispose();
+					Class1.ImageFile = new MagickImage(magickImage);
 					magickImage.Resize(new Percentage((double)DspRatio));
+					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
 					toolStripStatusLabel4.Text = Msg11 + " " + DspRatio.ToString("0.00") + " %";
@@ -343,8 +347,10 @@ namespace AVIF_WebP_Image_Viewer
 					magickImage.Flop();
 					// Same order as the flip: store the mirrored full-size image first, then scale
 					// only the copy that is displayed.
-					Class1.ImageFile = new MagickImage(magickImage.Clone());
+					Class1.ImageFile.Dispose();
+					Class1.ImageFile = new MagickImage(magickImage);
 					magickImage.Resize(new Percentage((double)DspRatio));
+					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
 					toolStripStatusLabel4.Text = Msg11 + " " + DspRatio.ToString("0.00") + " %";
@@ -430,11 +436,13 @@ namespace AVIF_WebP_Image_Viewer
 				using (var magickImage = Class1.ImageFile.Clone())
 				{
 					magickImage.Rotate(90);
-					Class1.ImageFile = new MagickImage(magickImage.Clone());
+					Class1.ImageFile.Dispose();
+					Class1.ImageFile = new MagickImage(magickImage);
 					// A quarter turn swaps width and height, so the image size label is refreshed
 					// here from the rotated full-size image, before Resize changes the dimensions.
 					toolStripStatusLabel2.Text = Msg9 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
 					magickImage.Resize(new Percentage((double)DspRatio));
+					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
 					toolStripStatusLabel4.Text = Msg11 + " " + DspRatio.ToString("0.00") + " %";
@@ -523,11 +531,13 @@ namespace AVIF_WebP_Image_Viewer
 				using (var magickImage = Class1.ImageFile.Clone())
 				{
 					magickImage.Rotate(-90);
-					Class1.ImageFile = new MagickImage(magickImage.Clone());
+					Class1.ImageFile.Dispose();
+					Class1.ImageFile = new MagickImage(magickImage);
 					// As with the 90 degree turn, the image size is read before Resize, while
 					// width and height are still those of the stored image.
 					toolStripStatusLabel2.Text = Msg9 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
 					magickImage.Resize(new Percentage((double)DspRatio));
+					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
 					toolStripStatusLabel4.Text = Msg11 + " " + DspRatio.ToString("0.00") + " %";
@@ -607,8 +617,10 @@ namespace AVIF_WebP_Image_Viewer
 					magickImage.Rotate(180);
 					// A half turn keeps width and height, so the image size label is left as it
 					// is.
-					Class1.ImageFile = new MagickImage(magickImage.Clone());
+					Class1.ImageFile.Dispose();
+					Class1.ImageFile = new MagickImage(magickImage);
 					magickImage.Resize(new Percentage((double)DspRatio));
+					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
 					toolStripStatusLabel4.Text = Msg11 + " " + DspRatio.ToString("0.00") + " %";
@@ -665,8 +677,8 @@ namespace AVIF_WebP_Image_Viewer
 
 		private void toolStripButton15_Click(object sender, EventArgs e)
 		{
-			// Needs a selected item: with none, SelectedItems[0] throws.
-			int position = listView1.SelectedItems[0].Index;
+			// With no selected item it starts before the first one.
+			int position = listView1.SelectedItems.Count > 0 ? listView1.SelectedItems[0].Index : -1;
 
 			// Steps forward and wraps from the last item to the first.
 			if (position + 1 < listView1.Items.Count)
@@ -685,9 +697,10 @@ namespace AVIF_WebP_Image_Viewer
 
 		private void toolStripButton16_Click(object sender, EventArgs e)
 		{
-			int position = listView1.SelectedItems[0].Index;
+			int position = listView1.SelectedItems.Count > 0 ? listView1.SelectedItems[0].Index : -1;
 
-			// Steps back and wraps from the first item to the last.
+			// Steps back and wraps from the first item to the last, which is also where it starts
+			// with no selected item.
 			if (position - 1 > -1)
 			{
 				position--;
@@ -772,7 +785,7 @@ namespace AVIF_WebP_Image_Viewer
 		{
 			Form7 f7 = new Form7();
 
-			var magickImage = new MagickImage(Class1.ImageFile.Clone());
+			var magickImage = new MagickImage(Class1.ImageFile);
 
 			// The preview is shrunk to fit the dialog's panel and keeps its aspect ratio. Smaller
 			// images are shown at full size.
@@ -782,6 +795,7 @@ namespace AVIF_WebP_Image_Viewer
 			}
 
 			f7.pictureBox1.Image = magickImage.ToBitmap();
+			magickImage.Dispose();
 			f7.listBox1.Items.Clear();
 
 			// The dialog gets a copy of this form's list entries with the first one selected. When
@@ -852,6 +866,7 @@ namespace AVIF_WebP_Image_Viewer
 					// display ratio.
 					DspRatio = trackBar1.Value;
 					magickImage.Resize(new Percentage((double)DspRatio));
+					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
 					toolStripStatusLabel4.Text = Msg11 + " " + DspRatio.ToString("0.00") + " %";
@@ -975,9 +990,6 @@ namespace AVIF_WebP_Image_Viewer
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 				}
-
-				// TreeViewの描画を有効
-				treeView1.EndUpdate();
 			}
 			catch (FileNotFoundException ee)
 			{
@@ -1002,6 +1014,11 @@ namespace AVIF_WebP_Image_Viewer
 			catch (Exception ee)
 			{
 				MessageBox.Show(ee.Message, Err1);
+			}
+			finally
+			{
+				// TreeViewの描画を有効（例外のときも）
+				treeView1.EndUpdate();
 			}
 		}
 	}

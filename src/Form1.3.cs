@@ -50,8 +50,8 @@ namespace AVIF_WebP_Image_Viewer
 
         listView1.Items.Clear();
         listView1.Sorting = SortOrder.None;
-        // This is paired with EndUpdate after the items are added, or with the else branch when
-        // nothing is listed.
+        // This is paired with EndUpdate after the items are added, with the else branch when
+        // nothing is listed, or with the catch when listing fails.
         listView1.BeginUpdate();
         var Cnt = 0;
 
@@ -123,7 +123,7 @@ namespace AVIF_WebP_Image_Viewer
               // imageList2 is rebuilt from the base icons in imageList3, so thumbnails added later
               // get indices after them.
               imageList2.Images.Clear();
-              for (int i = 0; i < imageList3.Images.Count - 1; i++)
+              for (int i = 0; i < imageList3.Images.Count; i++)
               {
                 imageList2.Images.Add(imageList3.Images[i]);
               }
@@ -142,6 +142,8 @@ namespace AVIF_WebP_Image_Viewer
             }
             catch (Exception ex1)
             {
+              listView1.EndUpdate();
+              Form5.Dispose();
               Control_True();
               Cursor.Current = Cursors.Default;
               MessageBox.Show(ex1.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -358,7 +360,8 @@ namespace AVIF_WebP_Image_Viewer
 
         // The copy is taken after AutoOrient but before the resize and Strip below, so ImageFile
         // keeps the full-size frame with its profiles.
-        Class1.ImageFile = new MagickImage(image.Clone());
+        Class1.ImageFile?.Dispose();
+        Class1.ImageFile = new MagickImage(image);
 
         var FI1 = new FileInfo(Class1.ImageFilePath);
 
@@ -464,10 +467,10 @@ namespace AVIF_WebP_Image_Viewer
           double W2;
           double H2;
 
-          // Only when both sides exceed the cell is the target 90 % of it, e.g. a 100 x 100 cell
+          // When either side exceeds the cell the target is 90 % of it, e.g. a 100 x 100 cell
           // gives 90 x 90. Otherwise the image's own size is used, so small images are not
           // enlarged.
-          if (image.Width > imageList2.ImageSize.Width && image.Height > imageList2.ImageSize.Height)
+          if (image.Width > imageList2.ImageSize.Width || image.Height > imageList2.ImageSize.Height)
           {
             W2 = imageList2.ImageSize.Width * 0.9;
             H2 = imageList2.ImageSize.Height * 0.9;
@@ -560,6 +563,11 @@ namespace AVIF_WebP_Image_Viewer
       catch (Exception EX)
       {
         MessageBox.Show(EX.Message, Msg_1);
+      }
+      finally
+      {
+        // The progress form is also closed when reading fails.
+        Form5.Dispose();
       }
     }
 

@@ -136,8 +136,11 @@ namespace AVIF_WebP_Image_Viewer {
                               Class1.ImageExtensions_vector.Contains(Path.GetExtension(listView1.SelectedItems[0].Text).ToUpperInvariant())) {
                             Form6 F6 = new Form6();
                             F6.ShowDialog(this); F6.Dispose();
-                            // This returns without loading the file. The dialog appears again each
-                            // time while Ghostscript_confirmation stays false.
+                            // This returns without loading the file, with the controls usable again.
+                            // The dialog appears again each time while Ghostscript_confirmation
+                            // stays false.
+                            if (Auto_Play != true) { Control_True(); }
+                            Cursor.Current = Cursors.Default;
                             return;
                         } else {
                             try {
@@ -147,9 +150,9 @@ namespace AVIF_WebP_Image_Viewer {
                                     // A file with no frames adds nothing, and the layer list stays
                                     // empty.
                                     while (Num < images.Count) {
-                                        // The "[n]" suffix makes ImageMagick read only frame n.
-                                        // For example, "a.psd[2]" gives the third layer's size.
-                                        ImageMagick.MagickImage m = new ImageMagick.MagickImage(Class1.ImageFilePath + "[" + Num.ToString("0") + "]");
+                                        // Frame n of the file, e.g. n = 2 gives the third layer's
+                                        // size of a PSD.
+                                        ImageMagick.IMagickImage<byte> m = images[Num];
                                         listBox1.Items.Add(Layer_Str + " " + Num.ToString("0") + " " +
                                                            " (" + m.Width.ToString() + " x " + m.Height.ToString() + ")");
                                         Num++;
@@ -188,17 +191,19 @@ namespace AVIF_WebP_Image_Viewer {
                                     toolStripButton20.Enabled = false;
                                     toolStripMenuItem45.Enabled = false;
                                 }
-                                // 非対応形式の場合
-                                // 次のファイルが可視範囲に存在するか確認して、次のファイルを表示
-                                sel_Index = listView1.SelectedItems[0].Index;
-                                if (sel_Index + 1 < listView1.Items.Count) {
-                                    sel_Index++;
-                                } else {
-                                    sel_Index = 0;
+                                // 非対応形式の場合、自動再生中なら
+                                if (Auto_Play == true) {
+                                    // 次のファイルが可視範囲に存在するか確認して、次のファイルを表示
+                                    sel_Index = listView1.SelectedItems[0].Index;
+                                    if (sel_Index + 1 < listView1.Items.Count) {
+                                        sel_Index++;
+                                    } else {
+                                        sel_Index = 0;
+                                    }
+                                    listView1.EnsureVisible(sel_Index);
+                                    listView1.Items[sel_Index].Selected = true;
+                                    listView1.Focus();
                                 }
-                                listView1.EnsureVisible(sel_Index);
-                                listView1.Items[sel_Index].Selected = true;
-                                listView1.Focus();
                             }
                             // listBoxに項目があれば先頭を選択
                             if (listBox1.Items.Count > 0) {
@@ -208,6 +213,8 @@ namespace AVIF_WebP_Image_Viewer {
                             // During auto play the controls stay disabled until stepping stops.
                             if (Auto_Play != true) {
                                 Control_True();
+                                // レイヤーを読めなかったファイルは情報ボタンとメニューを使用不可のまま
+                                if (listBox1.Items.Count == 0) { toolStripButton20.Enabled = false; toolStripMenuItem45.Enabled = false; }
                             }
                         }
                     }
@@ -372,8 +379,8 @@ namespace AVIF_WebP_Image_Viewer {
                             // サムネイルのファイルを登録してないので、
                             // サムネイルを表示して、登録する
                             // =====================================================
-                            // 画像サイズが、1MBより小さい画像はサムネイルを確認
-                            if (new FileInfo(listView1.Items[ListItems].SubItems[1].Text).Length < 1000000) {
+                            // 存在して、画像サイズが1MBより小さい画像はサムネイルを確認
+                            if (File.Exists(listView1.Items[ListItems].SubItems[1].Text) && new FileInfo(listView1.Items[ListItems].SubItems[1].Text).Length < 1000000) {
                                 try {
                                     var mrs = new ImageMagick.MagickReadSettings();
                                     mrs.Density = new ImageMagick.Density(72, 72);
@@ -383,12 +390,12 @@ namespace AVIF_WebP_Image_Viewer {
                                         // 画像の縮小が必要な場合、有無を計算
                                         int Th_Width;
                                         int Th_Height;
-                                        // The image is shrunk only when both sides exceed the
+                                        // The image is shrunk when either side exceeds the
                                         // cell. It is then fitted into 90% of the cell. For
                                         // example, in a 100 x 100 cell a 1920 x 1080 image is
                                         // fitted into 90 x 90, and Thumbnail keeps the aspect
                                         // ratio, giving about 90 x 51.
-                                        if (img.Width > imageList2.ImageSize.Width && img.Height > imageList2.ImageSize.Height) {
+                                        if (img.Width > imageList2.ImageSize.Width || img.Height > imageList2.ImageSize.Height) {
                                             Th_Width = (int)(imageList2.ImageSize.Width * 0.9);
                                             Th_Height = (int)(imageList2.ImageSize.Height * 0.9);
                                         } else {

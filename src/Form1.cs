@@ -395,7 +395,7 @@ namespace AVIF_WebP_Image_Viewer
 				idir = null;
 				idir = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
 
-				if (idir != null)
+				if (Directory.Exists(idir))
 				{
 					tn = new TreeNode(idir);
 					// Image indexes 0 to 7 are for drive types and 10 to 13 for the special
@@ -416,7 +416,7 @@ namespace AVIF_WebP_Image_Viewer
 
 				idir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 				tn = new TreeNode(idir);
-				if (idir != null)
+				if (Directory.Exists(idir))
 				{
 					tn = new TreeNode(idir);
 					tn.ImageIndex = 11;
@@ -431,7 +431,7 @@ namespace AVIF_WebP_Image_Viewer
 
 				idir = Environment.GetFolderPath(Environment.SpecialFolder.MyVideos);
 				tn = new TreeNode(idir);
-				if (idir != null)
+				if (Directory.Exists(idir))
 				{
 					tn = new TreeNode(idir);
 					tn.ImageIndex = 12;
@@ -446,7 +446,7 @@ namespace AVIF_WebP_Image_Viewer
 
 				idir = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic);
 				tn = new TreeNode(idir);
-				if (idir != null)
+				if (Directory.Exists(idir))
 				{
 					tn = new TreeNode(idir);
 					tn.ImageIndex = 13;
@@ -566,7 +566,8 @@ namespace AVIF_WebP_Image_Viewer
 			catch (Exception ex)
 			{
 				// Startup errors are shown and the form stays open. The steps after the failing
-				// one are skipped.
+				// one are skipped, but the tree is drawn again.
+				treeView1.EndUpdate();
 				if (CultureInfo.CurrentCulture.Name == "ja-JP")
 				{
 					MessageBox.Show(ex.Message, "エラー");
@@ -717,6 +718,7 @@ namespace AVIF_WebP_Image_Viewer
                     img.Resize(new Percentage(DspRatio));
 
                     //拡大表示
+                    pictureBox1.Image?.Dispose();
                     pictureBox1.Image = img.ToBitmap();
 
                     //スライダーも拡大率に合わせて変更させる。
@@ -842,10 +844,10 @@ namespace AVIF_WebP_Image_Viewer
                 sw.Stop();				//ストップウォッチ停止
                 toolStripProgressBar1.Value = 0;
 
-                // The slideshow needs a selected item and steps on from it. It runs Items.Count
-                // times, so it ends where it started. With 3 items and index 1 selected it shows
-                // 2, 0, 1.
-                sel_Index = listView1.SelectedItems[0].Index;
+                // The slideshow steps on from the selected item, or starts at the first when none
+                // is selected. It runs Items.Count times, so it ends where it started. With 3
+                // items and index 1 selected it shows 2, 0, 1.
+                sel_Index = listView1.SelectedItems.Count > 0 ? listView1.SelectedItems[0].Index : -1;
                 // After the last item it wraps to the first.
                 if (sel_Index + 1 < listView1.Items.Count)
                 {

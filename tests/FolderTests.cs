@@ -17,6 +17,8 @@ namespace AVIF_WebP_Image_Viewer.Tests
 			Directory.CreateDirectory(Path.Combine(folder, "two"));
 			string gone = Viewer.Folder();
 			Directory.CreateDirectory(Path.Combine(gone, "sub"));
+			string denied = Viewer.Folder();
+			Directory.CreateDirectory(Path.Combine(denied, "sub"));
 			using (var viewer = new Viewer())
 			{
 				TreeNode pictures = viewer.Get<TreeView>("treeView1").Nodes[0];
@@ -33,6 +35,15 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				pictures.Nodes.Cast<TreeNode>().Single(n => n.Text == Path.GetFileName(gone)).Expand();
 				Assert.Equal(new[] { "MessageBoxForm: AVIF WebP Image Viewer" }, viewer.Dialogs);
 				Assert.Equal("/Insert the disc into", viewer.Messages.Last());
+
+				// A folder that can't be listed says so, and the tree is drawn as before after it.
+				Viewer.Readable(denied, false);
+				Viewer.AsUser(() => pictures.Nodes.Cast<TreeNode>().Single(n => n.Text == Path.GetFileName(denied)).Expand());
+				Viewer.Readable(denied, true);
+				Assert.StartsWith("Access to the path", viewer.Messages.Last());
+				TreeNode one = node.Nodes.Cast<TreeNode>().Single(n => n.Text == "one");
+				one.Expand();
+				Assert.Equal(one.Bounds.Bottom, one.Nodes[0].Bounds.Top);
 			}
 		}
 
@@ -55,7 +66,8 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				Assert.True(viewer.List.Items[0].Selected);
 				Assert.Equal(folder + "/b.tif", viewer.List.Items[1].SubItems[1].Text);
 				Assert.Equal(new[] { 9, 8 }, new[] { viewer.List.Items[1].ImageIndex, viewer.List.Items[2].ImageIndex });
-				Assert.True(viewer.List.Items[3].ImageIndex > 40);
+				// The first pass's thumbnail lies past all the type icons.
+				Assert.True(viewer.List.Items[3].ImageIndex >= viewer.Get<ImageList>("imageList3").Images.Count);
 				Assert.False(viewer.Get<ToolStripButton>("toolStripButton12").Enabled);
 				Assert.True(viewer.Get<ToolStripButton>("toolStripButton13").Enabled);
 			}

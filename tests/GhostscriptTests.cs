@@ -50,6 +50,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				Assert.Empty(viewer.List.SelectedItems);
 				viewer.Select(0);
 				Assert.Equal("Form6: Ghostscript", viewer.Dialogs.Last());
+				Assert.True(viewer.List.Enabled && viewer.Get<TreeView>("treeView1").Enabled);
 				Assert.Null(viewer.Shown);
 				Assert.Empty(viewer.Get<ListBox>("listBox1").Items);
 			}

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -66,17 +67,40 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		{
 			string folder = Viewer.Folder("a.png", "b.png", "c.txt");
 			File.Move(Path.Combine(folder, "c.txt"), Path.Combine(folder, "c.png"));
+			// No thumbnail is tried for 1 MB or more, so d.png is first found unreadable when it is chosen.
+			File.WriteAllBytes(Path.Combine(folder, "d.png"), new byte[1200000]);
 			using (var viewer = new Viewer())
 			{
 				viewer.Choose(folder);
 				viewer.Select(2);
 				Assert.Equal(new[] { 600, 100 }, new[] { viewer.Shown.Width, viewer.Shown.Height });
 				Assert.False(viewer.Get<ToolStripButton>("toolStripButton20").Enabled);
+				viewer.Select(3);
+				Assert.True(viewer.List.Items[3].Selected);
+				Assert.Equal(new[] { 600, 100 }, new[] { viewer.Shown.Width, viewer.Shown.Height });
 
 				File.Delete(Path.Combine(folder, "b.png"));
 				viewer.Select(1);
 				Assert.Equal(new[] { 300, 100 }, new[] { viewer.Shown.Width, viewer.Shown.Height });
 				Assert.Empty(viewer.Dialogs.Skip(1));
+			}
+		}
+
+		[Fact]
+		public void A_large_picture_that_fails_closes_its_progress_window()
+		{
+			string folder = Viewer.Folder();
+			using (var big = new MagickImage("plasma:", 1200, 1200))
+			{
+				big.Write(Path.Combine(folder, "a.png"));
+			}
+			using (var viewer = new Viewer())
+			{
+				// Its thumbnail, made when it is chosen, can't be saved.
+				Directory.Delete(Path.Combine(Class1.LocalAppData, Class1.ThumbnailFolder), true);
+				viewer.Choose(folder);
+				Assert.Equal("MessageBoxForm: Error", viewer.Dialogs.Last());
+				Assert.Empty(Application.OpenForms.OfType<Form5>());
 			}
 		}
 
@@ -90,8 +114,10 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				ListBox layers = viewer.Get<ListBox>("listBox1");
 				Assert.Equal(2, layers.Items.Count);
 				Assert.Equal(255, viewer.Shown.GetPixel(5, 5).R);
+				MagickImage first = Class1.ImageFile;
 				layers.SelectedIndex = 1;
 				Application.DoEvents();
+				Assert.Throws<ObjectDisposedException>(() => first.Width);
 				Assert.Equal(new[] { 0, 255 }, new int[] { viewer.Shown.GetPixel(5, 5).R, viewer.Shown.GetPixel(5, 5).B });
 			}
 		}

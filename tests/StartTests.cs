@@ -27,6 +27,32 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		}
 
 		[Fact]
+		public void Start_passes_over_a_missing_profile_folder_and_draws_the_tree_after_one_it_cannot_read()
+		{
+			string home = Viewer.Home;
+			string videos = Path.Combine(home, "Videos");
+			using (var viewer = new Viewer(before: () => Directory.Delete(videos)))
+			{
+				Assert.Equal(new[] { home + "/Pictures", home, home + "/Music", "/" },
+					viewer.Get<TreeView>("treeView1").Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
+				Assert.Equal(new[] { "MessageBoxForm: Error" }, viewer.Dialogs);
+			}
+			try
+			{
+				using (var viewer = new Viewer(before: () => Viewer.Readable(videos, false), asUser: true))
+				{
+					Assert.StartsWith("Access to the path", viewer.Messages.Last());
+					TreeNode pictures = viewer.Get<TreeView>("treeView1").Nodes[0];
+					Assert.Equal(pictures.Bounds.Bottom, pictures.Nodes[0].Bounds.Top);
+				}
+			}
+			finally
+			{
+				Viewer.Readable(videos, true);
+			}
+		}
+
+		[Fact]
 		public void Start_in_Japanese_reads_Japanese_texts()
 		{
 			using (var viewer = new Viewer("Language,Japanese\nDisplay_time,10"))

@@ -47,5 +47,49 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				Assert.All(viewer.List.Items.Cast<ListViewItem>(), item => Assert.True(item.ImageIndex > 40));
 			}
 		}
+
+		[Fact]
+		public void A_panorama_is_fitted_whole_into_its_thumbnail_whichever_pass_makes_it()
+		{
+			string folder = Viewer.Folder();
+			// a.bmp, of 1 MB or more, gets its thumbnail when it is chosen; b.png from the first pass.
+			using (var image = new MagickImage(MagickColors.Red, 3000, 200))
+			{
+				image.Write(Path.Combine(folder, "a.bmp"));
+			}
+			using (var image = new MagickImage(MagickColors.Red, 1000, 50))
+			{
+				image.Write(Path.Combine(folder, "b.png"));
+			}
+			using (var viewer = new Viewer())
+			{
+				viewer.Choose(folder);
+				ImageList thumbnails = viewer.Get<ImageList>("imageList2");
+				foreach (ListViewItem item in viewer.List.Items)
+				{
+					var thumbnail = (System.Drawing.Bitmap)thumbnails.Images[item.ImageIndex];
+					Assert.Equal(255, thumbnail.GetPixel(50, 50).R);
+					Assert.Equal(255, thumbnail.GetPixel(3, 50).G);
+				}
+			}
+		}
+
+		[Fact]
+		public void A_file_gone_before_its_thumbnail_is_passed_over()
+		{
+			string folder = Viewer.Folder("a.png");
+			using (var big = new MagickImage("plasma:", 1200, 1200))
+			{
+				big.Write(Path.Combine(folder, "b.png"));
+			}
+			using (var viewer = new Viewer())
+			{
+				viewer.Choose(folder);
+				File.Delete(Path.Combine(folder, "b.png"));
+				Viewer.Raise(viewer.List, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+				Assert.Equal(2, viewer.Get<int>("ListItemsNum"));
+				Assert.Equal(new[] { "MessageBoxForm: Error" }, viewer.Dialogs);
+			}
+		}
 	}
 }

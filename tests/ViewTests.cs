@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -68,7 +69,9 @@ namespace AVIF_WebP_Image_Viewer.Tests
 			{
 				viewer.Choose(folder);
 				Assert.True(Red(0, 0));
+				MagickImage before = Class1.ImageFile;
 				viewer.Click("toolStripButton7");
+				Assert.Throws<ObjectDisposedException>(() => before.Width);
 				Assert.True(Red(0, 19));
 				viewer.Click("toolStripButton8");
 				Assert.True(Red(39, 19));
@@ -116,6 +119,16 @@ namespace AVIF_WebP_Image_Viewer.Tests
 					shown.Add(Path.GetFileName(viewer.Status(1)));
 				}
 				Assert.Equal(new[] { "b.png", "c.png", "a.png", "c.png", "a.png", "c.png" }, shown);
+
+				// With none chosen, next starts at the first and previous at the last.
+				shown.Clear();
+				foreach (string button in new[] { "toolStripButton15", "toolStripButton16" })
+				{
+					viewer.List.SelectedItems.Clear();
+					viewer.Click(button);
+					shown.Add(Path.GetFileName(viewer.Status(1)));
+				}
+				Assert.Equal(new[] { "a.png", "c.png" }, shown);
 			}
 		}
 
@@ -163,6 +176,12 @@ namespace AVIF_WebP_Image_Viewer.Tests
 				// Escape, half way through c's second, ends the wait: the slideshow steps on once more and stops.
 				Assert.Equal(new[] { "c.png", "a.png" }, shown);
 				Assert.True(viewer.Get<ToolStripButton>("toolStripButton4").Enabled);
+
+				// With none chosen it starts at the first.
+				shown.Clear();
+				viewer.List.SelectedItems.Clear();
+				viewer.Click("toolStripButton2");
+				Assert.Equal(new[] { "a.png", "b.png", "c.png" }, shown);
 			}
 		}
 	}

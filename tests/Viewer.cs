@@ -4,6 +4,7 @@ using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ImageMagick;
 using Xunit;
@@ -39,7 +40,9 @@ namespace AVIF_WebP_Image_Viewer.Tests
 		public Action<Form> OnDialog;
 		readonly Timer closer = new Timer { Interval = 50 };
 
-		public Viewer(string ini = "Language,English\nDisplay_time,10", bool language = true)
+		/// <param name="before">Runs just before Form1 starts.</param>
+		/// <param name="asUser">Starts Form1 as <see cref="AsUser"/> does.</param>
+		public Viewer(string ini = "Language,English\nDisplay_time,10", bool language = true, Action before = null, bool asUser = false)
 		{
 			foreach (string folder in new[] { "Pictures", "Videos", "Music" })
 			{
@@ -85,8 +88,56 @@ namespace AVIF_WebP_Image_Viewer.Tests
 			};
 			closer.Start();
 			Form = new Form1();
-			Form.Show();
-			Application.DoEvents();
+			before?.Invoke();
+			Action show = () =>
+			{
+				Form.Show();
+				Application.DoEvents();
+			};
+			if (asUser)
+			{
+				AsUser(show);
+			}
+			else
+			{
+				show();
+			}
+		}
+
+		[DllImport("libc")]
+		static extern uint geteuid();
+
+		[DllImport("libc")]
+		static extern int seteuid(uint euid);
+
+		[DllImport("libc")]
+		static extern int chmod(string path, uint mode);
+
+		/// <summary>Runs an action as the user nobody where the tests run as root, whom no folder's mode stops.</summary>
+		public static void AsUser(Action action)
+		{
+			bool root = geteuid() == 0;
+			if (root)
+			{
+				seteuid(65534);
+			}
+			try
+			{
+				action();
+			}
+			finally
+			{
+				if (root)
+				{
+					seteuid(0);
+				}
+			}
+		}
+
+		/// <summary>Makes a folder readable by all (mode 755) or by none (mode 000).</summary>
+		public static void Readable(string folder, bool readable)
+		{
+			chmod(folder, readable ? 493u : 0u);
 		}
 
 		public T Get<T>(string field)
