@@ -21,13 +21,12 @@ namespace AVIF_WebP_Image_Viewer
     {
       // Each label is looked up in the parallel Message and Msg_String arrays, and the English
       // text is used when the key is missing.
-      var TEMP = 0;
-      TEMP = Array.IndexOf(Class1.Message, "Msg1");
-      string Msg_1; if (TEMP != -1) Msg_1 = Class1.Msg_String[TEMP]; else Msg_1 = "Error";
-      TEMP = Array.IndexOf(Class1.Message, "Msg19");
-      string Msg_19; if (TEMP != -1) Msg_19 = Class1.Msg_String[TEMP]; else Msg_19 = "Loading file:";
-      TEMP = Array.IndexOf(Class1.Message, "Msg20");
-      string Msg_20; if (TEMP != -1) Msg_20 = Class1.Msg_String[TEMP]; else Msg_20 = "Updating list:";
+      int idx = Array.IndexOf(Class1.Message, "Msg1");
+      string Msg_1; if (idx != -1) Msg_1 = Class1.Msg_String[idx]; else Msg_1 = "Error";
+      idx = Array.IndexOf(Class1.Message, "Msg19");
+      string Msg_19; if (idx != -1) Msg_19 = Class1.Msg_String[idx]; else Msg_19 = "Loading file:";
+      idx = Array.IndexOf(Class1.Message, "Msg20");
+      string Msg_20; if (idx != -1) Msg_20 = Class1.Msg_String[idx]; else Msg_20 = "Updating list:";
 
       // Held true while the folder loads so listBox1_SelectedIndexChanged returns early. It is
       // cleared once thumbnails are set, so selecting item 0 below loads normally.
@@ -43,9 +42,9 @@ namespace AVIF_WebP_Image_Viewer
 
 
         DirectoryInfo DI = new DirectoryInfo(e.Node.FullPath);
-        ListViewItem LVI = new ListViewItem();
+        ListViewItem LVI;
         List<ListViewItem> LVI_List = new List<ListViewItem>();
-        Form5 Form5 = new Form5();
+        Form5 f5 = new Form5();
 
 
         listView1.Items.Clear();
@@ -72,11 +71,11 @@ namespace AVIF_WebP_Image_Viewer
               // below.
               if (fileCount > 20)
               {
-                Form5.Show();
-                Form5.Refresh();
+                f5.Show();
+                f5.Refresh();
               }
 
-              foreach (FileInfo Files in DI.GetFiles())
+              foreach (FileInfo file in DI.GetFiles())
               {
 
                 Cnt += 1;
@@ -86,22 +85,22 @@ namespace AVIF_WebP_Image_Viewer
 
                 if (fileCount > 20)
                 {
-                  Form5.toolStripStatusLabel1.Text = Msg_19 + "  " + Cnt.ToString() + " / " + fileCount;
-                  Form5.statusStrip1.Refresh();
+                  f5.toolStripStatusLabel1.Text = Msg_19 + "  " + Cnt.ToString() + " / " + fileCount;
+                  f5.statusStrip1.Refresh();
                 }
 
                 statusStrip1.Refresh();
 
                 // Extensions are compared in upper case, so entries in ImageExtensions must be
                 // upper case with the dot.
-                if (Class1.ImageExtensions.Contains(System.IO.Path.GetExtension(Files.Name).ToUpperInvariant()))
+                if (Class1.ImageExtensions.Contains(System.IO.Path.GetExtension(file.Name).ToUpperInvariant()))
                 {
-                  // getFileType sets TEMP by reference to the icon index for this file type.
-                  getFileType(Files.Name, ref TEMP);
-                  LVI = new ListViewItem(Files.Name);
-                  LVI.ImageIndex = TEMP;
+                  // getFileType sets idx by reference to the icon index for this file type.
+                  getFileType(file.Name, ref idx);
+                  LVI = new ListViewItem(file.Name);
+                  LVI.ImageIndex = idx;
                   // The second column keeps the full path.
-                  LVI.SubItems.Add(Files.FullName);
+                  LVI.SubItems.Add(file.FullName);
                   LVI_List.Add(LVI);
                 }
               }
@@ -134,8 +133,8 @@ namespace AVIF_WebP_Image_Viewer
 
               if (fileCount > 20)
               {
-                Form5.Close();
-                Form5.Dispose();
+                f5.Close();
+                f5.Dispose();
               }
 
 
@@ -143,7 +142,7 @@ namespace AVIF_WebP_Image_Viewer
             catch (Exception ex1)
             {
               listView1.EndUpdate();
-              Form5.Dispose();
+              f5.Dispose();
               Control_True();
               Cursor.Current = Cursors.Default;
               MessageBox.Show(ex1.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -161,7 +160,7 @@ namespace AVIF_WebP_Image_Viewer
 
 
         //--------------------------------
-        // 選択炎の初期化
+        // 選択の初期化
         //--------------------------------
 
         if (listView1.Items.Count == 0)
@@ -275,35 +274,34 @@ namespace AVIF_WebP_Image_Viewer
         return;
       }
 
-      var TEMP = 0;
-      TEMP = Array.IndexOf(Class1.Message, "Msg1");
-      string Msg_1; if (TEMP != -1) Msg_1 = Class1.Msg_String[TEMP]; else Msg_1 = "Error";
-      TEMP = Array.IndexOf(Class1.Message, "Msg9");
-      string Msg_9; if (TEMP != -1) Msg_9 = Class1.Msg_String[TEMP]; else Msg_9 = "Image size :";
-      TEMP = Array.IndexOf(Class1.Message, "Msg7");
-      string Msg_7; if (TEMP != -1) Msg_7 = Class1.Msg_String[TEMP]; else Msg_7 = "Display size :";
-      TEMP = Array.IndexOf(Class1.Message, "Msg10");
-      string Msg_10; if (TEMP != -1) Msg_10 = Class1.Msg_String[TEMP]; else Msg_10 = "File name :";
-      TEMP = Array.IndexOf(Class1.Message, "Msg11");
-      string Msg_11; if (TEMP != -1) Msg_11 = Class1.Msg_String[TEMP]; else Msg_11 = "Display ratio :";
-      TEMP = Array.IndexOf(Class1.Message, "Msg27");
-      string Msg_27; if (TEMP != -1) Msg_27 = Class1.Msg_String[TEMP]; else Msg_27 = "File Size:";
-      TEMP = Array.IndexOf(Class1.Message, "Msg28");
-      string Msg_28; if (TEMP != -1) Msg_28 = Class1.Msg_String[TEMP]; else Msg_28 = "Density:";
-      TEMP = Array.IndexOf(Class1.Message, "Msg29");
-      string Msg_29; if (TEMP != -1) Msg_29 = Class1.Msg_String[TEMP]; else Msg_29 = "Color space:";
-      TEMP = Array.IndexOf(Class1.Message, "Msg30");
-      string Msg_30; if (TEMP != -1) Msg_30 = Class1.Msg_String[TEMP]; else Msg_30 = "Image Quality (Compression Level):";
-      TEMP = Array.IndexOf(Class1.Message, "Msg31");
-      string Msg_31; if (TEMP != -1) Msg_31 = Class1.Msg_String[TEMP]; else Msg_31 = "Color depth:";
-      TEMP = Array.IndexOf(Class1.Message, "Msg32");
-      string Msg_32; if (TEMP != -1) Msg_32 = Class1.Msg_String[TEMP]; else Msg_32 = "Created:";
-      TEMP = Array.IndexOf(Class1.Message, "Msg33");
-      string Msg_33; if (TEMP != -1) Msg_33 = Class1.Msg_String[TEMP]; else Msg_33 = "Modified:";
-      TEMP = Array.IndexOf(Class1.Message, "Msg34");
-      string Msg_34; if (TEMP != -1) Msg_34 = Class1.Msg_String[TEMP]; else Msg_34 = "Accessed:";
+      int idx = Array.IndexOf(Class1.Message, "Msg1");
+      string Msg_1; if (idx != -1) Msg_1 = Class1.Msg_String[idx]; else Msg_1 = "Error";
+      idx = Array.IndexOf(Class1.Message, "Msg9");
+      string Msg_9; if (idx != -1) Msg_9 = Class1.Msg_String[idx]; else Msg_9 = "Image size :";
+      idx = Array.IndexOf(Class1.Message, "Msg7");
+      string Msg_7; if (idx != -1) Msg_7 = Class1.Msg_String[idx]; else Msg_7 = "Display size :";
+      idx = Array.IndexOf(Class1.Message, "Msg10");
+      string Msg_10; if (idx != -1) Msg_10 = Class1.Msg_String[idx]; else Msg_10 = "File name :";
+      idx = Array.IndexOf(Class1.Message, "Msg11");
+      string Msg_11; if (idx != -1) Msg_11 = Class1.Msg_String[idx]; else Msg_11 = "Display ratio :";
+      idx = Array.IndexOf(Class1.Message, "Msg27");
+      string Msg_27; if (idx != -1) Msg_27 = Class1.Msg_String[idx]; else Msg_27 = "File Size:";
+      idx = Array.IndexOf(Class1.Message, "Msg28");
+      string Msg_28; if (idx != -1) Msg_28 = Class1.Msg_String[idx]; else Msg_28 = "Density:";
+      idx = Array.IndexOf(Class1.Message, "Msg29");
+      string Msg_29; if (idx != -1) Msg_29 = Class1.Msg_String[idx]; else Msg_29 = "Color space:";
+      idx = Array.IndexOf(Class1.Message, "Msg30");
+      string Msg_30; if (idx != -1) Msg_30 = Class1.Msg_String[idx]; else Msg_30 = "Image Quality (Compression Level):";
+      idx = Array.IndexOf(Class1.Message, "Msg31");
+      string Msg_31; if (idx != -1) Msg_31 = Class1.Msg_String[idx]; else Msg_31 = "Color depth:";
+      idx = Array.IndexOf(Class1.Message, "Msg32");
+      string Msg_32; if (idx != -1) Msg_32 = Class1.Msg_String[idx]; else Msg_32 = "Created:";
+      idx = Array.IndexOf(Class1.Message, "Msg33");
+      string Msg_33; if (idx != -1) Msg_33 = Class1.Msg_String[idx]; else Msg_33 = "Modified:";
+      idx = Array.IndexOf(Class1.Message, "Msg34");
+      string Msg_34; if (idx != -1) Msg_34 = Class1.Msg_String[idx]; else Msg_34 = "Accessed:";
 
-      Form5 Form5 = new Form5();
+      Form5 f5 = new Form5();
 
 
       listView2.Items.Clear();
@@ -316,17 +314,17 @@ namespace AVIF_WebP_Image_Viewer
         // ファイルのサイズがある程度大きかったらフォームを表示する
         //--------------------------------
 
-        var TEMP1 = false;
+        var progressShown = false;
         var F1 = new FileInfo(Class1.ImageFilePath);
 
-        // The progress form is shown for files over 1000000 bytes, and TEMP1 records that it must
-        // be closed.
+        // The progress form is shown for files over 1000000 bytes, and progressShown records that
+        // it must be closed.
         if (F1.Length > 1000000)
         {
-          Form5.toolStripStatusLabel1.Text = Msg_10 + Class1.ImageFilePath + "  " + Msg_27 + getFileSize(F1.Length);
-          Form5.Show();
-          Form5.Refresh();
-          TEMP1 = true;
+          f5.toolStripStatusLabel1.Text = Msg_10 + Class1.ImageFilePath + "  " + Msg_27 + getFileSize(F1.Length);
+          f5.Show();
+          f5.Refresh();
+          progressShown = true;
         }
 
         // The "[n]" suffix makes ImageMagick read only frame n of the file, and listBox1's index
@@ -368,9 +366,9 @@ namespace AVIF_WebP_Image_Viewer
         ListViewGroup FileName = new ListViewGroup(Msg_10, HorizontalAlignment.Left);
         listView2.Groups.Add(FileName);
         // An item must be selected in listView1.
-        ListViewItem VersionText = new ListViewItem(listView1.SelectedItems[0].Text);
-        VersionText.Group = FileName;
-        listView2.Items.Add(VersionText);
+        ListViewItem FileName1 = new ListViewItem(listView1.SelectedItems[0].Text);
+        FileName1.Group = FileName;
+        listView2.Items.Add(FileName1);
         ListViewGroup FileSize = new ListViewGroup(Msg_27, HorizontalAlignment.Left);
         listView2.Groups.Add(FileSize);
         ListViewItem FileSize1 = new ListViewItem(getFileSize(FI1.Length));
@@ -420,14 +418,13 @@ namespace AVIF_WebP_Image_Viewer
         listView2.Items.Add(LastAccessTime1);
 
         var W1 = (int)image.Width;
-        var H1 = (int)image.Height;
 
         toolStripStatusLabel1.Text = Msg_10 + " " + Class1.ImageFilePath;
         toolStripStatusLabel2.Text = Msg_9 + " " + image.Width + " x " + image.Height;
 
         if (image.Width > panel4.Width || image.Height > panel4.Height)
         {
-          // The aspect ratio is kept and the frame fits inside the panel. W1 and H1 hold the size
+          // The aspect ratio is kept and the frame fits inside the panel. W1 holds the width
           // before this.
           image.Resize((uint)panel4.Width, (uint)panel4.Height);
         }
@@ -501,12 +498,12 @@ namespace AVIF_WebP_Image_Viewer
             // サムネール用の画像の保存
             //--------------------------------
 
-            TEMP = Array.IndexOf(Class1.Thumbnail_Path, Class1.ImageFilePath);
+            idx = Array.IndexOf(Class1.Thumbnail_Path, Class1.ImageFilePath);
             // A thumbnail file is written only for a path not yet in the cache.
-            if (TEMP == -1)  // なければ作る
+            if (idx == -1)  // なければ作る
             {
               // The count is raised before use, so the number in the file name and the array slot
-              // match. Slot 0 is never filled here.
+              // match.
               Class1.Thumbnail_Count += 1;
               // ImageMagick takes the path as it is: outside Windows the backslashes become the system's separator.
               canvas.Write((Class1.LocalAppData + "\\" + Class1.ThumbnailFolder + "\\" + Path.GetFileNameWithoutExtension(listView1.SelectedItems[0].Text) + Class1.Thumbnail_Count + ".png").Replace('\\', Path.DirectorySeparatorChar));
@@ -529,13 +526,12 @@ namespace AVIF_WebP_Image_Viewer
           listView1.Refresh();
         }
 
-        image.Dispose();
         }
 
-        if (TEMP1)
+        if (progressShown)
         {
-          Form5.Close();
-          Form5.Dispose();
+          f5.Close();
+          f5.Dispose();
         }
         Cursor.Current = Cursors.Default;
 
@@ -567,7 +563,7 @@ namespace AVIF_WebP_Image_Viewer
       finally
       {
         // The progress form is also closed when reading fails.
-        Form5.Dispose();
+        f5.Dispose();
       }
     }
 
