@@ -69,9 +69,9 @@ namespace AVIF_WebP_Image_Viewer {
                     // been listed.
                     if (Auto_Play != true) { listBox1.Enabled = false; }
                     // 登録済みのサムネイルを検索
-                    Message_No = Array.IndexOf(Class1.Thumbnail_Path, Class1.ImageFilePath);
+                    int Thumbnail_No = Array.IndexOf(Class1.Thumbnail_Path, Class1.ImageFilePath);
                     // 非対応形式のファイル
-                    if (Message_No != -1 && Class1.Thumbnail_FileName[Message_No] == "*") {
+                    if (Thumbnail_No != -1 && Class1.Thumbnail_FileName[Thumbnail_No] == "*") {
                         if (Auto_Play == true) {
                             // 自動再生中なので、次の表示に移動
                             sel_Index = listView1.SelectedItems[0].Index;
@@ -267,22 +267,22 @@ namespace AVIF_WebP_Image_Viewer {
                 Cursor.Current = Cursors.Default;
             } catch (System.IO.FileNotFoundException Fil_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@Fil_ex.Message, Message_Str);
+                MessageBox.Show(Fil_ex.Message, Message_Str);
             } catch (IOException IO_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@IO_ex.Message, Message_Str);
+                MessageBox.Show(IO_ex.Message, Message_Str);
             } catch (UnauthorizedAccessException UnA_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@UnA_ex.Message, Message_Str);
+                MessageBox.Show(UnA_ex.Message, Message_Str);
             } catch (ArgumentException Arg_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@Arg_ex.Message, Message_Str);
+                MessageBox.Show(Arg_ex.Message, Message_Str);
             } catch (OutOfMemoryException oom_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@oom_ex.Message, Message_Str);
+                MessageBox.Show(oom_ex.Message, Message_Str);
             } catch (Exception Err) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@Err.Message, Message_Str);
+                MessageBox.Show(Err.Message, Message_Str);
             }
         }
 
@@ -362,12 +362,12 @@ namespace AVIF_WebP_Image_Viewer {
                     // processed. All other items are skipped.
                     if (listView1.Items[ListItems].ImageIndex < imageList3.Images.Count) {
                         // 既に登録しているサムネイルが存在するかチェック
-                        Message_No = Array.IndexOf(Class1.Thumbnail_Path, listView1.Items[ListItems].SubItems[1].Text);
-                        if (Message_No != -1) {
-                            if (Class1.Thumbnail_FileName[Message_No] != "*") {
+                        int Thumbnail_No = Array.IndexOf(Class1.Thumbnail_Path, listView1.Items[ListItems].SubItems[1].Text);
+                        if (Thumbnail_No != -1) {
+                            if (Class1.Thumbnail_FileName[Thumbnail_No] != "*") {
                                 // サムネイルのファイルを登録してあるので、
                                 // サムネイルのファイルを表示する
-                                System.Drawing.Image img = System.Drawing.Image.FromFile(Class1.Thumbnail_FileName[Message_No].Replace('\\', Path.DirectorySeparatorChar));
+                                System.Drawing.Image img = System.Drawing.Image.FromFile(Class1.Thumbnail_FileName[Thumbnail_No].Replace('\\', Path.DirectorySeparatorChar));
                                 imageList2.Images.Add(img);
                                 listView1.Items[ListItems].ImageIndex = imageList2.Images.Count - 1;
                             } else {
@@ -382,10 +382,7 @@ namespace AVIF_WebP_Image_Viewer {
                             // 存在して、画像サイズが1MBより小さい画像はサムネイルを確認
                             if (File.Exists(listView1.Items[ListItems].SubItems[1].Text) && new FileInfo(listView1.Items[ListItems].SubItems[1].Text).Length < 1000000) {
                                 try {
-                                    var mrs = new ImageMagick.MagickReadSettings();
-                                    mrs.Density = new ImageMagick.Density(72, 72);
-                                    // もろもろの設定
-                                    // 1) MagickImageで開く (軽量)
+                                    // MagickImageで開く (軽量)
                                     using (var img = new ImageMagick.MagickImage(listView1.Items[ListItems].SubItems[1].Text)) {
                                         // 画像の縮小が必要な場合、有無を計算
                                         int Th_Width;
@@ -419,12 +416,12 @@ namespace AVIF_WebP_Image_Viewer {
                                             imgBg.Composite(img, ImageMagick.Gravity.Center, ImageMagick.CompositeOperator.Over);
                                             imageList2.Images.Add(imgBg.ToBitmap());
                                             // ファイルの登録確認
-                                            Message_No = Array.IndexOf(Class1.Thumbnail_Path, listView1.Items[ListItems].SubItems[1].Text);
+                                            Thumbnail_No = Array.IndexOf(Class1.Thumbnail_Path, listView1.Items[ListItems].SubItems[1].Text);
                                             // The path is looked up again even though the outer
                                             // check already found no entry. Only an unregistered
                                             // path gets a new slot, so the two arrays never hold
                                             // the same path twice.
-                                            if (Message_No == -1) {
+                                            if (Thumbnail_No == -1) {
                                                 // サムネイルは今まで登録されていないので、
                                                 // 登録して、表示位置を修正
                                                 Class1.Thumbnail_Count++; // リストを使う位置を移動
@@ -456,8 +453,8 @@ namespace AVIF_WebP_Image_Viewer {
                                     imageList2.Images.Add(imageList3.Images[41]); // 41 - 非対応
                                     listView1.Items[ListItems].ImageIndex = imageList2.Images.Count - 1;
                                     // ファイルの登録確認
-                                    Message_No = Array.IndexOf(Class1.Thumbnail_Path, listView1.Items[ListItems].SubItems[1].Text);
-                                    if (Message_No == -1) {
+                                    Thumbnail_No = Array.IndexOf(Class1.Thumbnail_Path, listView1.Items[ListItems].SubItems[1].Text);
+                                    if (Thumbnail_No == -1) {
                                         // サムネイルは今まで登録されていないので、
                                         // 登録して、表示位置を修正
                                         Class1.Thumbnail_Count++; // リストを使う位置を移動
@@ -475,7 +472,6 @@ namespace AVIF_WebP_Image_Viewer {
                                 // 表示更新
                                 if ((ListItems % 5) == 0) {
                                     listView1.Refresh();
-                                    listView1.Refresh();
                                 }
                             }
                         }
@@ -491,22 +487,22 @@ namespace AVIF_WebP_Image_Viewer {
                 Cursor.Current = Cursors.Default;
             } catch (System.IO.FileNotFoundException Fil_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@Fil_ex.Message, Message_Str);
+                MessageBox.Show(Fil_ex.Message, Message_Str);
             } catch (IOException IO_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@IO_ex.Message, Message_Str);
+                MessageBox.Show(IO_ex.Message, Message_Str);
             } catch (UnauthorizedAccessException UnA_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@UnA_ex.Message, Message_Str);
+                MessageBox.Show(UnA_ex.Message, Message_Str);
             } catch (ArgumentException Arg_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@Arg_ex.Message, Message_Str);
+                MessageBox.Show(Arg_ex.Message, Message_Str);
             } catch (OutOfMemoryException oom_ex) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@oom_ex.Message, Message_Str);
+                MessageBox.Show(oom_ex.Message, Message_Str);
             } catch (Exception Err) {
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show(@Err.Message, Message_Str);
+                MessageBox.Show(Err.Message, Message_Str);
             }
         }
 
@@ -857,14 +853,14 @@ namespace AVIF_WebP_Image_Viewer {
             string Sizestr = fileSize.ToString() + " Byte";
             // The tests are strictly greater than, so exactly 1024 bytes stays "1024 Byte".
             if (fileSize > 1024 * 1024 * 1024) {
-                Sizestr = Math.Round((double)(fileSize / 1024f / 1024f / 1024f), 2).ToString() + " GB";
+                Sizestr = Math.Round(fileSize / 1024f / 1024f / 1024f, 2).ToString() + " GB";
             } else if (fileSize > 1024 * 1024) {
-                Sizestr = Math.Round((double)(fileSize / 1024f / 1024f), 2).ToString() + " MB";
+                Sizestr = Math.Round(fileSize / 1024f / 1024f, 2).ToString() + " MB";
             } else if (fileSize > 1024) {
                 // KB is rounded to a whole number with banker's rounding. For example, 2560 bytes,
                 // which is 2.5 KB, gives "2 KB". MB and GB keep two decimals, so 1,572,864 bytes
                 // gives "1.5 MB".
-                Sizestr = Math.Round((double)(fileSize / 1024f)).ToString() + " KB";
+                Sizestr = Math.Round(fileSize / 1024f).ToString() + " KB";
             }
             return Sizestr;
         }
