@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ImageMagick;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 namespace AVIF_WebP_Image_Viewer
 {
@@ -97,7 +96,7 @@ namespace AVIF_WebP_Image_Viewer
 						return;
 					}
 
-					magickImage.Resize(new Percentage((double)DspRatio));
+					magickImage.Resize(new Percentage(DspRatio));
 					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					// The slider follows the new ratio, so a later drag starts from it. A value
@@ -271,7 +270,7 @@ namespace AVIF_WebP_Image_Viewer
 					// copy never becomes the source.
 					Class1.ImageFile.Dispose();
 					Class1.ImageFile = new MagickImage(magickImage);
-					magickImage.Resize(new Percentage((double)DspRatio));
+					magickImage.Resize(new Percentage(DspRatio));
 					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
@@ -349,7 +348,7 @@ namespace AVIF_WebP_Image_Viewer
 					// only the copy that is displayed.
 					Class1.ImageFile.Dispose();
 					Class1.ImageFile = new MagickImage(magickImage);
-					magickImage.Resize(new Percentage((double)DspRatio));
+					magickImage.Resize(new Percentage(DspRatio));
 					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
@@ -441,7 +440,7 @@ namespace AVIF_WebP_Image_Viewer
 					// A quarter turn swaps width and height, so the image size label is refreshed
 					// here from the rotated full-size image, before Resize changes the dimensions.
 					toolStripStatusLabel2.Text = Msg9 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
-					magickImage.Resize(new Percentage((double)DspRatio));
+					magickImage.Resize(new Percentage(DspRatio));
 					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
@@ -536,7 +535,7 @@ namespace AVIF_WebP_Image_Viewer
 					// As with the 90 degree turn, the image size is read before Resize, while
 					// width and height are still those of the stored image.
 					toolStripStatusLabel2.Text = Msg9 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
-					magickImage.Resize(new Percentage((double)DspRatio));
+					magickImage.Resize(new Percentage(DspRatio));
 					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
@@ -619,7 +618,7 @@ namespace AVIF_WebP_Image_Viewer
 					// is.
 					Class1.ImageFile.Dispose();
 					Class1.ImageFile = new MagickImage(magickImage);
-					magickImage.Resize(new Percentage((double)DspRatio));
+					magickImage.Resize(new Percentage(DspRatio));
 					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
@@ -865,7 +864,7 @@ namespace AVIF_WebP_Image_Viewer
 					// single resize rather than one per tick. The slider value becomes the new
 					// display ratio.
 					DspRatio = trackBar1.Value;
-					magickImage.Resize(new Percentage((double)DspRatio));
+					magickImage.Resize(new Percentage(DspRatio));
 					pictureBox1.Image?.Dispose();
 					pictureBox1.Image = magickImage.ToBitmap();
 					toolStripStatusLabel3.Text = Msg7 + " " + magickImage.Width.ToString() + " x " + magickImage.Height.ToString();
@@ -976,8 +975,7 @@ namespace AVIF_WebP_Image_Viewer
 						}
 						catch (Exception ex1)
 						{
-							string message = ex1.Message.ToString();
-							toolStripStatusLabel1.Text = message;
+							toolStripStatusLabel1.Text = ex1.Message;
 						}
 					}
 				}
@@ -985,7 +983,7 @@ namespace AVIF_WebP_Image_Viewer
 				{
 					// The path does not exist, for example a removable drive with no medium. The
 					// root name is placed in front of the localized prompt.
-					MessageBox.Show((directory.Root.Name) + Msg21,
+					MessageBox.Show(directory.Root.Name + Msg21,
 						this.Text,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);

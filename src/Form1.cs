@@ -14,7 +14,6 @@ namespace AVIF_WebP_Image_Viewer
 {
     public partial class Form1 : Form
     {
-        [Obsolete]
         public Form1()
         {
             InitializeComponent();
@@ -387,12 +386,11 @@ namespace AVIF_WebP_Image_Viewer
 				//アイテムの追加
 				//
 
-				TreeNode	tn = new TreeNode();
+				TreeNode	tn;
 				string		idir;
 
 				// Suspends repainting while nodes are added. It is matched by EndUpdate below.
 				treeView1.BeginUpdate();
-				idir = null;
 				idir = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
 
 				if (Directory.Exists(idir))
@@ -415,7 +413,6 @@ namespace AVIF_WebP_Image_Viewer
 				}
 
 				idir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-				tn = new TreeNode(idir);
 				if (Directory.Exists(idir))
 				{
 					tn = new TreeNode(idir);
@@ -430,7 +427,6 @@ namespace AVIF_WebP_Image_Viewer
 				}
 
 				idir = Environment.GetFolderPath(Environment.SpecialFolder.MyVideos);
-				tn = new TreeNode(idir);
 				if (Directory.Exists(idir))
 				{
 					tn = new TreeNode(idir);
@@ -445,7 +441,6 @@ namespace AVIF_WebP_Image_Viewer
 				}
 
 				idir = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic);
-				tn = new TreeNode(idir);
 				if (Directory.Exists(idir))
 				{
 					tn = new TreeNode(idir);
@@ -479,7 +474,7 @@ namespace AVIF_WebP_Image_Viewer
 						switch (di.DriveType)
 						{
 							case DriveType.Fixed:
-								tn.ImageIndex = 01;
+								tn.ImageIndex = 1;
 								tn.SelectedImageIndex = 1;
 								break;
 
