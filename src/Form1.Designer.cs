@@ -1011,69 +1011,69 @@ namespace AVIF_WebP_Image_Viewer
 				System.IO.StreamReader sr = new System.IO.StreamReader(Language_File, System.Text.Encoding.GetEncoding("UTF-8"));
 				while (sr.Peek() > -1)
 				{
-					string Rsd = sr.ReadLine();
-					if (Rsd.Length <= 2) { continue; }
+					string Line = sr.ReadLine();
+					if (Line.Length <= 2) { continue; }
 
-					if (Rsd.Substring(0, 1) == "[" && Rsd.Substring(Rsd.Length - 1, 1) == "]")
+					if (Line.Substring(0, 1) == "[" && Line.Substring(Line.Length - 1, 1) == "]")
 					{
-						Section = Rsd;
+						Section = Line;
 					}
-					else if (Section == "[Form1.Designer]" && Rsd.IndexOf("=") != -1) //Form1.Designerの各コントロールのプロパティに文字列を割り当てる
+					else if (Section == "[Form1.Designer]" && Line.IndexOf("=") != -1) //Form1.Designerの各コントロールのプロパティに文字列を割り当てる
                     {
-						if (Rsd.IndexOf("=") >= 0 && Rsd.IndexOf(".") >= 0)
+						if (Line.IndexOf("=") >= 0 && Line.IndexOf(".") >= 0)
                         {
-							System.String[] Array_1 = Rsd.Split('=');
-							System.String[] Array_2 = Array_1[0].Split('.');
-							System.Windows.Forms.Control[] Ar = Controls.Find(Array_2[0], true);
-							if (Ar.Length > 0)
+							System.String[] Key_Value = Line.Split('=');
+							System.String[] Control_Property = Key_Value[0].Split('.');
+							System.Windows.Forms.Control[] Found_Controls = Controls.Find(Control_Property[0], true);
+							if (Found_Controls.Length > 0)
                             {
-								Ar[0].Text = Array_1[1].Trim();
+								Found_Controls[0].Text = Key_Value[1].Trim();
 							}
 							else
                             {
 								System.Array.Resize(ref m_name,m_name.Length + 1);
 								System.Array.Resize(ref p_name,p_name.Length + 1);
 								System.Array.Resize(ref p_text,p_text.Length + 1);
-								m_name[counter] = Array_2[0].Trim();    //コントロール名
-								p_name[counter] = Array_2[1].Trim();    //プロパティ名
-								p_text[counter] = Array_1[1].Trim();    //プロパティに割り当てられる文字列
+								m_name[counter] = Control_Property[0].Trim();    //コントロール名
+								p_name[counter] = Control_Property[1].Trim();    //プロパティ名
+								p_text[counter] = Key_Value[1].Trim();    //プロパティに割り当てられる文字列
 								counter++;
 							}
 						}
 					}
 					else if(Section == "[Message]")
                     {
-						if(Rsd.IndexOf("=") != -1)
+						if(Line.IndexOf("=") != -1)
                         {
-							System.String[] Array = Rsd.Split('=');
+							System.String[] Key_Value = Line.Split('=');
 							System.Array.Resize(ref Class1.Message,Class1.Message_Count + 1);
 							System.Array.Resize(ref Class1.Msg_String,Class1.Message_Count + 1);
-							Class1.Message[Class1.Message_Count] = Array[0].Trim(); //Message名
-							Class1.Msg_String[Class1.Message_Count] = Array[1].Trim();  //ToolTipTextなどに設定する文字列
+							Class1.Message[Class1.Message_Count] = Key_Value[0].Trim(); //Message名
+							Class1.Msg_String[Class1.Message_Count] = Key_Value[1].Trim();  //ToolTipTextなどに設定する文字列
 							Class1.Message_Count++;
 						}
                     }
 					else if(Section == "[Items]")
                     {
-						if(Rsd.IndexOf("=") != -1)
+						if(Line.IndexOf("=") != -1)
                         {
-							System.String[] Array = Rsd.Split('=');
+							System.String[] Key_Value = Line.Split('=');
 							System.Array.Resize(ref Class1.Items,Class1.Items_Count + 1);
 							System.Array.Resize(ref Class1.Itm_String,Class1.Items_Count + 1);
-							Class1.Items[Class1.Items_Count] = Array[0].Trim();
-							Class1.Itm_String[Class1.Items_Count] = Array[1].Trim();
+							Class1.Items[Class1.Items_Count] = Key_Value[0].Trim();
+							Class1.Itm_String[Class1.Items_Count] = Key_Value[1].Trim();
 							Class1.Items_Count++;
 						}
                     }
 					else if (Section == "[Text]") //削除メニューやお気に入りメニューにて使用可能な文字列を設定する
                     {
-						if (Rsd.IndexOf("=") != -1)
+						if (Line.IndexOf("=") != -1)
 						{
-							System.String[] Array = Rsd.Split('=');
+							System.String[] Key_Value = Line.Split('=');
 							System.Array.Resize(ref Class1.Text,Class1.Text_Count + 1);
 							System.Array.Resize(ref Class1.Text_String,Class1.Text_Count + 1);
-							Class1.Text[Class1.Text_Count] = Array[0].Trim();
-							Class1.Text_String[Class1.Text_Count] = Array[1].Trim();
+							Class1.Text[Class1.Text_Count] = Key_Value[0].Trim();
+							Class1.Text_String[Class1.Text_Count] = Key_Value[1].Trim();
 							Class1.Text_Count++;
 						}
 					}
