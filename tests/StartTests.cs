@@ -37,6 +37,7 @@ namespace AVIF_WebP_Image_Viewer.Tests
 					viewer.Get<TreeView>("treeView1").Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
 				Assert.Equal(new[] { "MessageBoxForm: Error" }, viewer.Dialogs);
 			}
+			Viewer.Folder();
 			try
 			{
 				using (var viewer = new Viewer(before: () => Viewer.Readable(videos, false), asUser: true))
